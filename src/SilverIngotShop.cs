@@ -36,7 +36,7 @@ public class SilverIngotShop : MonoBehaviour, PlayerPropertyUpdater
 
     void Start()
     {
-        mLblInfo.text = MixedRuleManager.instance.GetContentById(6);
+        SetInfoTip(MixedRuleManager.instance.GetContentById(6));
     }
 
     /// <summary>
@@ -117,6 +117,14 @@ public class SilverIngotShop : MonoBehaviour, PlayerPropertyUpdater
     {
         set
         {
+            // Redraws the slot with the same Pos.
+            foreach (SilverIngotShopItem item in itemList)
+            {
+                if (item.Response.Pos == value.Pos)
+                {
+                    item.Response = value;
+                }
+            }
         }
     }
 

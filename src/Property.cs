@@ -1,0 +1,10 @@
+namespace com.think.data.cache.player
+{
+    public enum Property
+    {
+        gold,
+        money,
+        SilverIngot,
+        vipLvl
+    }
+}
