@@ -69,7 +69,7 @@ static class Program
 
         Console.WriteLine("== Silver-ingot shop");
         SilverIngotShop shop = Screens.Shop();
-        shop.IsAtive = true;
+        shop.IsActive = true;
         Host.Frame(0);
         Requests();
         Show("gold / silver", shop.mLblGold.text + " / " + shop.mLblSilverIngot.text);
@@ -95,7 +95,7 @@ static class Program
         Show("gold after spending", shop.mLblGold.text);
         Host.Frame(4);
         Show("rules after 4 s at", shop.mLblInfo.transform.localPosition);
-        shop.IsAtive = false;
+        shop.IsActive = false;
 
         Console.WriteLine("== Material bag");
         StuffPackage bag = Screens.Bag();

@@ -167,13 +167,12 @@ public class SilverIngotShop : MonoBehaviour, PlayerPropertyUpdater
         }
     }
 
-    public bool IsAtive
+    public bool IsActive
     {
         set
         {
-            bool val = value;
-            Utils.SetActive(this.gameObject, val);
-            if (val)
+            Utils.SetActive(this.gameObject, value);
+            if (value)
             {
                 // Showing the shop always requests a fresh stock load (type 0).
                 RequestFactory.SendSyceeStoreRequest(0, 0);

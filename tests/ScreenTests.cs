@@ -166,7 +166,7 @@ public class ScreenTests
     public void ShopLoadsStockIntoTwoColumnsSlidingIn()
     {
         SilverIngotShop shop = Screens.Shop();
-        shop.IsAtive = true;
+        shop.IsActive = true;
         Assert.Equal(0, ((SyceeStoreRequest)GameServer.received.Single()).Type);
         shop.StoreMainResponse = Stock(2);
         shop.StoreMainResponse = Stock(3);
@@ -187,7 +187,7 @@ public class ScreenTests
     public void StoreResponseRedrawsSlotWithSamePos()
     {
         SilverIngotShop shop = Screens.Shop();
-        shop.IsAtive = true;
+        shop.IsActive = true;
         shop.StoreMainResponse = Stock(2);
         shop.StoreResponse = new SyceeStoreResponse { Pos = 2, Kind = 2, Name = "换过", Icon2 = 0, Discount = 5, Exchange = 1 };
         SilverIngotShopItem slot = Slots(shop)[1];
@@ -203,7 +203,7 @@ public class ScreenTests
     public void ShopRefreshAndBuySendRequests()
     {
         SilverIngotShop shop = Screens.Shop();
-        shop.IsAtive = true;
+        shop.IsActive = true;
         shop.StoreMainResponse = Stock(2);
         GameServer.received.Clear();
         shop.gameObject.SendMessage("OnClickToRefresh");
@@ -216,11 +216,11 @@ public class ScreenTests
     {
         PlayerManager.instance.SetProperty(Property.gold, 1200);
         SilverIngotShop shop = Screens.Shop();
-        shop.IsAtive = true;
+        shop.IsActive = true;
         Assert.Equal("1200", shop.mLblGold.text);
         PlayerManager.instance.SetProperty(Property.SilverIngot, 77);
         Assert.Equal("77", shop.mLblSilverIngot.text);
-        shop.IsAtive = false;
+        shop.IsActive = false;
         PlayerManager.instance.SetProperty(Property.SilverIngot, 5);
         Assert.Equal("77", shop.mLblSilverIngot.text);
     }
@@ -229,7 +229,7 @@ public class ScreenTests
     public void ShopRuleTextScrollsALineEveryFourSeconds()
     {
         SilverIngotShop shop = Screens.Shop();
-        shop.IsAtive = true;
+        shop.IsActive = true;
         Host.Frame(0);
         Assert.StartsWith("1. 元宝与银锭", shop.mLblInfo.text);
         float[] heights = new float[3];
