@@ -135,7 +135,7 @@ public class ExitViewScript : SceneViewer
             if (tempExitConfig == null)
             {
                 // Fallback when setExitConfig has not run, so Response can be set on its own.
-                string exitConfigText = global::SceneManager.Instance.versionController.loadText("ExitConfig");
+                string exitConfigText = SceneManager.Instance.versionController.loadText("ExitConfig");
                 tempExitConfig = LitJson.JsonMapper.ToObject<ExitAdviserTipConfig>(exitConfigText);
             }
             string[] vipLevels = tempExitConfig.exitAwardVipLv.Trim().Split(',');
@@ -155,18 +155,16 @@ public class ExitViewScript : SceneViewer
             }
             if (response.__isset.resourceList)
             {
-                int aj = 0;
-                int j = 0;
                 // Fills no more slots than the view has. Extra rewards are ignored.
-                for (int len = response.ResourceList.Count, len2 = Awards.Length; aj < len && j < len2; aj++, j++)
+                for (int i = 0, len = response.ResourceList.Count, len2 = Awards.Length; i < len && i < len2; i++)
                 {
-                    Utils.SetActive(Awards[aj].gameObject, true);
-                    Awards[aj].Response = response.ResourceList[aj];
+                    Utils.SetActive(Awards[i].gameObject, true);
+                    Awards[i].Response = response.ResourceList[i];
                     // With fewer than 2 picks the checkboxes share one radio group, so only one
                     // can be checked.
                     if (checkedNum < 2)
                     {
-                        Awards[aj].checkbox.radioButtonRoot = base.gameObject.transform;
+                        Awards[i].checkbox.radioButtonRoot = base.gameObject.transform;
                     }
                 }
             }
