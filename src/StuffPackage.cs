@@ -57,8 +57,8 @@ public class StuffPackage : MonoBehaviour, PlayerPropertyUpdater
         {
             GameObject item = Utils.getInst(mGrid.gameObject, mCailiaoItem);
             itemList.Add(item);
-            StuffItem so = item.GetComponent<StuffItem>();
-            so.Response = mDebrisBagList[i];
+            StuffItem stuffItem = item.GetComponent<StuffItem>();
+            stuffItem.Response = mDebrisBagList[i];
         }
         // Lay out only after all cells are added, so the grid positions the full set.
         mGrid.Reposition();
